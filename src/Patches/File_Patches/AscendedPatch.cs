@@ -52,12 +52,13 @@ namespace Ascension.Patches.File_Patches
         /// </summary>
         static public void CreatePatch(string Orig, string ModdedMap, string PatchLocation)
         {
-            EndianIO PatchOut = new EndianIO(PatchLocation, EndianType.BigEndian);
+            EndianIO PatchOut = new EndianIO(PatchLocation, EndianType.LittleEndian);
             EndianIO Modded = new EndianIO(ModdedMap, EndianType.BigEndian);
             EndianIO RawMap = new EndianIO(Orig, EndianType.BigEndian);
 
             RawMap.Open();
             PatchOut.Open();
+            PatchOut.Stream.SetLength(0);
             Modded.Open();
 
             int bufferSize = 4096;
