@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using Ascension.Patches.File_Patches;
 using Xunit;
 
@@ -62,7 +63,7 @@ namespace Ascension.Tests
             using (BinaryWriter patch = new BinaryWriter(File.Create(In("patch"))))
             {
                 patch.Write(0);
-                patch.Write(100);
+                patch.Write(IPAddress.HostToNetworkOrder(100));
                 patch.Write(new byte[10]);
             }
 

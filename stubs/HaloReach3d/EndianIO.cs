@@ -1,6 +1,6 @@
 // Stand-in for the HaloReach3d library's IO classes, which can't be had: only the members that
 // AscendedPatch calls. An EndianIO opens a file, making it when it does not exist, and writes
-// int32s in the byte order it was given.
+// int32s in the byte order it was given. Closing one that was never opened does nothing.
 using System;
 using System.IO;
 
@@ -36,7 +36,7 @@ namespace HaloReach3d.IO
 
         public void Close()
         {
-            Stream.Close();
+            Stream?.Close();
         }
     }
 
