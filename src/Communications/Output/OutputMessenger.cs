@@ -29,16 +29,14 @@ namespace Ascension.Communications.Output
         static private void OutputMessage(string Message, Forms.MapForm form)
         {
             // get time since form initialised
-            DateTime time = form.Initialized_Time;
             // Timestamps show the time since the form was initialised, not the clock time. Hours
             // wraps at 24 because Days is ignored. For example, 1h 2m 5s prints as [01:02:05].
-            TimeSpan since = DateTime.Now.Subtract(time);
+            TimeSpan since = DateTime.Now.Subtract(form.Initialized_Time);
 
-            int value;
             string hour, min, sec;
 
-            value = since.Hours; hour = value.ToString();
-            value = since.Minutes; min = value.ToString();
+            hour = since.Hours.ToString();
+            min = since.Minutes.ToString();
             sec = since.Seconds.ToString();
             while (hour.Length != 2)
                 hour = '0' + hour;
@@ -53,9 +51,7 @@ namespace Ascension.Communications.Output
             if (form.rtbOutputBox.SelectionStart < form.rtbOutputBox.Text.Length - 1)
                 AutoScroll = false;
 
-            string[] message = Message.Split('\n');
-
-            foreach (string line in message)
+            foreach (string line in Message.Split('\n'))
             {
                 // Blank or space-only lines are skipped. Each kept line gets its own timestamp.
                 if (line.Replace(" ", "") != "")
