@@ -77,11 +77,11 @@ namespace Ascension.Patches.File_Patches
 
                 unsafe
                 {
-                    fixed (byte* b1 = buffer1, b2 = buffer2, def = diffBuffer)
+                    fixed (byte* b1 = buffer1, b2 = buffer2, bDiff = diffBuffer)
                     {
                         int* iBuffer1 = (int*)b1;
                         int* iBuffer2 = (int*)b2;
-                        int* iDiffBuffer = (int*)def;
+                        int* iDiffBuffer = (int*)bDiff;
 
                         int currentReadSize = bufferSize;
 
